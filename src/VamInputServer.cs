@@ -29,12 +29,12 @@ namespace VamInputServer
 			inputDataArr[4] = GetSelectState(Valve.VR.SteamVR_Input_Sources.LeftHand) ? 1 : 0;
 			inputDataArr[5] = GetSelectState(Valve.VR.SteamVR_Input_Sources.RightHand) ? 1 : 0;
 
-			inputDataArr[6] = GetGrabNavgateDown(Valve.VR.SteamVR_Input_Sources.LeftHand) ? 1 : 0;
-			inputDataArr[7] = GetGrabNavgateDown(Valve.VR.SteamVR_Input_Sources.RightHand) ? 1 : 0;
-			inputDataArr[8] = GetGrabNavgateUp(Valve.VR.SteamVR_Input_Sources.LeftHand) ? 1 : 0;
-			inputDataArr[9] = GetGrabNavgateUp(Valve.VR.SteamVR_Input_Sources.RightHand) ? 1 : 0;
-			inputDataArr[10] = GetGrabNavgateState(Valve.VR.SteamVR_Input_Sources.LeftHand) ? 1 : 0;
-			inputDataArr[11] = GetGrabNavgateState(Valve.VR.SteamVR_Input_Sources.RightHand) ? 1 : 0;
+			inputDataArr[6] = GetGrabNavigateDown(Valve.VR.SteamVR_Input_Sources.LeftHand) ? 1 : 0;
+			inputDataArr[7] = GetGrabNavigateDown(Valve.VR.SteamVR_Input_Sources.RightHand) ? 1 : 0;
+			inputDataArr[8] = GetGrabNavigateUp(Valve.VR.SteamVR_Input_Sources.LeftHand) ? 1 : 0;
+			inputDataArr[9] = GetGrabNavigateUp(Valve.VR.SteamVR_Input_Sources.RightHand) ? 1 : 0;
+			inputDataArr[10] = GetGrabNavigateState(Valve.VR.SteamVR_Input_Sources.LeftHand) ? 1 : 0;
+			inputDataArr[11] = GetGrabNavigateState(Valve.VR.SteamVR_Input_Sources.RightHand) ? 1 : 0;
 
 			// Every frame sends the whole array, so shaders see 0 for any input not active this
 			// frame.
@@ -86,7 +86,7 @@ namespace VamInputServer
 			return false;
 		}
 
-		bool GetGrabNavgateUp(Valve.VR.SteamVR_Input_Sources source)
+		bool GetGrabNavigateUp(Valve.VR.SteamVR_Input_Sources source)
 		{
 			if (SuperController.singleton.isOVR)
 			{
@@ -102,7 +102,7 @@ namespace VamInputServer
 			return false;
 		}
 
-		bool GetGrabNavgateDown(Valve.VR.SteamVR_Input_Sources source)
+		bool GetGrabNavigateDown(Valve.VR.SteamVR_Input_Sources source)
 		{
 			if (SuperController.singleton.isOVR)
 			{
@@ -116,7 +116,7 @@ namespace VamInputServer
 			return false;
 		}
 
-		bool GetGrabNavgateState(Valve.VR.SteamVR_Input_Sources source)
+		bool GetGrabNavigateState(Valve.VR.SteamVR_Input_Sources source)
 		{
 			if (SuperController.singleton.isOVR)
 			{
